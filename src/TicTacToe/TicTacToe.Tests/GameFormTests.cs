@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +26,26 @@ namespace TicTacToe.Tests
             form.Show();
             Play(form, max_grid_size, winning_sequence_length);
             return form;
+        }
+
+        // Clicks the square at row, column and returns the texts of the message boxes it opened
+        static List<string> ClickSquare(GameForm form, int row, int column)
+        {
+            var messages = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open_form in Application.OpenForms.Cast<Form>().ToList().Where(open_form => open_form != form))
+                {
+                    messages.Add((string)open_form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open_form));
+                    open_form.Close();
+                }
+            };
+            timer.Start();
+            var square = form.GameBoard[row * form.max_grid_size + column];
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(square, new object[] { EventArgs.Empty });
+            timer.Dispose();
+            return messages;
         }
 
         [Fact]
@@ -61,6 +83,32 @@ namespace TicTacToe.Tests
             Assert.Equal(16, form.Controls.OfType<GamePictureBox>().Count());
             Assert.Empty(board.Intersect(form.Controls.OfType<GamePictureBox>()));
             form.Close();
+        }
+
+        [Fact]
+        public void MoveMarksFreeSquaresInTurns()
+        {
+            var form = NewGame(3, 3);
+            ClickSquare(form, 0, 1);
+            Assert.Equal(-1, form.game_grid[0][1]);
+            Assert.Equal("x_image.jpg", form.GameBoard[1].ImageLocation);
+            Assert.Equal(1, form.turn_status);
+
+            ClickSquare(form, 2, 0);
+            Assert.Equal(1, form.game_grid[2][0]);
+            Assert.Equal("o_image.jpg", form.GameBoard[6].ImageLocation);
+
+            // A taken square takes no move
+            ClickSquare(form, 2, 0);
+            Assert.Equal(1, form.game_grid[2][0]);
+            Assert.Equal(-1, form.turn_status);
+            Assert.Equal("o_image.jpg", form.GameBoard[6].ImageLocation);
+            form.Close();
+
+            // The marks stand beside the program as 50x50 pictures
+            foreach (var image_file in new[] { "x_image.jpg", "o_image.jpg" })
+                using (var image = Image.FromFile(image_file))
+                    Assert.Equal(new Size(50, 50), image.Size);
         }
     }
 }
