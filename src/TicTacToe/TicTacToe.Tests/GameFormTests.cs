@@ -110,5 +110,45 @@ namespace TicTacToe.Tests
                 using (var image = Image.FromFile(image_file))
                     Assert.Equal(new Size(50, 50), image.Size);
         }
+
+        [Fact]
+        public void WinningRowEndsTheGame()
+        {
+            var form = NewGame(3, 3);
+            foreach (var (row, column) in new[] { (0, 0), (1, 0), (0, 1), (1, 1) })
+                Assert.Empty(ClickSquare(form, row, column));
+            Assert.Equal(new[] { "X Wins!" }, ClickSquare(form, 0, 2));
+            Assert.False(form.game_status);
+
+            // No square takes a move until PLAY
+            ClickSquare(form, 2, 2);
+            Assert.Equal(0, form.game_grid[2][2]);
+            form.Close();
+        }
+
+        // Plays the moves in turns and returns the message boxes of the last one
+        static List<string> PlayMoves(int max_grid_size, int winning_sequence_length, params (int, int)[] moves)
+        {
+            var form = NewGame(max_grid_size, winning_sequence_length);
+            var messages = moves.Select(move => ClickSquare(form, move.Item1, move.Item2)).ToList();
+            Assert.All(messages.Take(moves.Length - 1), Assert.Empty);
+            Assert.Equal(messages.Last().Any(), !form.game_status);
+            form.Close();
+            return messages.Last();
+        }
+
+        [Fact]
+        public void WinningRuleFollowsEveryLineWithinTheBoard()
+        {
+            // X along the diagonal from top-right to bottom-left
+            Assert.Equal(new[] { "X Wins!" }, PlayMoves(3, 3, (0, 2), (0, 0), (1, 1), (0, 1), (2, 0)));
+            // O down a column
+            Assert.Equal(new[] { "O Wins!" }, PlayMoves(3, 3, (0, 0), (0, 2), (1, 1), (1, 2), (2, 1), (2, 2)));
+            // 3 on 5x5: two in a row does not win, three does
+            Assert.Empty(PlayMoves(5, 3, (2, 2), (0, 0), (3, 3)));
+            Assert.Equal(new[] { "X Wins!" }, PlayMoves(5, 3, (2, 2), (0, 0), (3, 3), (0, 4), (4, 4)));
+            // A line broken by the other player's mark does not win
+            Assert.Empty(PlayMoves(4, 3, (0, 0), (0, 1), (0, 2), (1, 0), (0, 3)));
+        }
     }
 }

@@ -137,6 +137,38 @@ namespace TicTacToe
         {
             // Update the game grid based on the game grid coordinates
             game_grid[grid_x][grid_y] = turn_status;
+
+            // Look along the row, the column and both diagonals through the new mark
+            int[][] directions = { new[] { 0, 1 }, new[] { 1, 0 }, new[] { 1, 1 }, new[] { 1, -1 } };
+            foreach (int[] direction in directions)
+            {
+                // Count the mover's marks in an unbroken line through the new mark
+                int sequence_length = 1 + CountSequence(grid_x, grid_y, direction[0], direction[1])
+                                        + CountSequence(grid_x, grid_y, -direction[0], -direction[1]);
+                Console.WriteLine("Sequence Length: {0}", sequence_length);
+
+                // End the game and tell the player who won
+                if (sequence_length >= winning_sequence_length)
+                {
+                    game_status = false;
+                    MessageBox.Show((turn_status == -1 ? "X" : "O") + " Wins!");
+                    return;
+                }
+            }
+        }
+
+        public int CountSequence(int grid_x, int grid_y, int step_x, int step_y)
+        {
+            int count = 0;
+
+            // Step away from the new mark while the mover's marks go on within the board
+            for (int x = grid_x + step_x, y = grid_y + step_y;
+                 x >= 0 && y >= 0 && x < max_grid_size && y < max_grid_size && game_grid[x][y] == turn_status;
+                 x += step_x, y += step_y)
+            {
+                count++;
+            }
+            return count;
         }
 
     }
