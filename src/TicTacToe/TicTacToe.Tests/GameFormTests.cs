@@ -29,6 +29,7 @@ namespace TicTacToe.Tests
         }
 
         // Clicks the square at row, column and returns the texts of the message boxes it opened
+        // (Mono's message box form keeps its text in msgbox_text)
         static List<string> ClickSquare(GameForm form, int row, int column)
         {
             var messages = new List<string>();
