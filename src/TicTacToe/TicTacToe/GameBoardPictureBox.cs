@@ -48,14 +48,10 @@ namespace TicTacToe
         }
 
         protected override void OnClick(EventArgs e) {
-            var turn_status = CurrentGameForm.turn_status;
-            var game_status = CurrentGameForm.game_status;
-            var game_grid = CurrentGameForm.game_grid[grid_x][grid_y];
-
-            if ( game_status == true && game_grid == 0)
+            if ( CurrentGameForm.game_status == true && CurrentGameForm.game_grid[grid_x][grid_y] == 0)
             {
                 // Update the Graphical Icon from the Turn Status
-                if (turn_status == -1)
+                if (CurrentGameForm.turn_status == -1)
                     ImageLocation = "x_image.jpg";
                 else
                     ImageLocation = "o_image.jpg";
